@@ -1,0 +1,10 @@
+namespace ServerCommonLibrary
+{
+    /// <summary>
+    /// Receives log text for tracing.
+    /// </summary>
+    public interface IDebugger
+    {
+        void trace(string log);
+    }
+}
