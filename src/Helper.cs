@@ -17,7 +17,7 @@ namespace ServerCommonLibrary
             if (!File.Exists(file))
                 return null;
 
-            FileStream rder = new FileStream(file, FileMode.Open, FileAccess.Read);
+            using FileStream rder = new FileStream(file, FileMode.Open, FileAccess.Read);
 
             const int SIZE = 10240;
             byte[] currentData = new byte[SIZE * 100]; // give us 1MB
