@@ -17,12 +17,12 @@ namespace ServerCommonLibrary
             if (!File.Exists(file))
                 return null;
 
-            using FileStream rder = new FileStream(file, FileMode.Open, FileAccess.Read);
+            using FileStream reader = new FileStream(file, FileMode.Open, FileAccess.Read);
 
             const int SIZE = 10240;
             byte[] currentData = new byte[SIZE * 100]; // give us 1MB
 
-            int readed = rder.Read(currentData, 0, SIZE);
+            int readed = reader.Read(currentData, 0, SIZE);
 
             int total = 0;
             while (readed > 0)
@@ -32,9 +32,9 @@ namespace ServerCommonLibrary
                 // keeps resizes rare.
                 if (total + SIZE > currentData.Length)
                     Array.Resize(ref currentData, currentData.Length * 2);
-                readed = rder.Read(currentData, total, SIZE);
+                readed = reader.Read(currentData, total, SIZE);
             }
-            rder.Close();
+            reader.Close();
 
             byte[] final = new byte[total];
             Buffer.BlockCopy(currentData, 0, final, 0, total);
